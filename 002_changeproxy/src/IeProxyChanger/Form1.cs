@@ -884,8 +884,9 @@ namespace changeproxy
 		private void Form1_Resize(object sender, EventArgs e)
 		{
 			// Minimizing sends the app to the tray. The icon is shown before the form is hidden so
-			// the user always has a way back.
-			if (this.WindowState == FormWindowState.Minimized)
+			// the user always has a way back. A form already in the tray is not sent again: under
+			// Mono, ShowFormIcon's Show raises Resize while the form is still minimized.
+			if (this.WindowState == FormWindowState.Minimized && !this.NotifyIcon1.Visible)
 			{
 				this.NotifyIcon1.Visible = true;
 				this.setProxyIcon();
@@ -918,7 +919,9 @@ namespace changeproxy
 		private void MenuItem2_Click(object sender, EventArgs e)
 		{
 			// Dispose does not raise Closing, so leaving through this menu item does not call
-			// SaveCode. Any unsaved address edits are lost.
+			// SaveCode. Any unsaved address edits are lost. The tray icon is taken down first: Mono
+			// does not dispose it with the form, and its finalizer then fails on the closed display.
+			this.NotifyIcon1.Visible = false;
 			this.Dispose();
 		}
 		
