@@ -17,13 +17,13 @@ public sealed class LicenseRowViewModel
         _callerId = callerId;
     }
 
-    public string IdentifierDisplay => Dto.Kind == CredentialKind.AgentAccount
+    public string IdentifierDisplay => Dto.Kind == CredentialKind.Account
         ? Dto.Username
         : Dto.TokenCode;
 
     public string NoteDisplay => !string.IsNullOrWhiteSpace(Dto.DisplayNote)
         ? Dto.DisplayNote
-        : (Dto.Kind == CredentialKind.CustomerToken
+        : (Dto.Kind == CredentialKind.Token
             ? "Token đăng nhập trực tiếp (Customer)"
             : $"Tài khoản {Dto.Role}");
 
@@ -34,15 +34,15 @@ public sealed class LicenseRowViewModel
         ? "SYSTEM"
         : Dto.CreatedByUsername;
 
-    public string RoleBadgeText => Dto.Kind == CredentialKind.CustomerToken
+    public string RoleBadgeText => Dto.Kind == CredentialKind.Token
         ? "TOKEN KHÁCH"
         : Dto.Role switch { UserRole.Admin => "ADMIN", UserRole.Manager => "MANAGER", _ => "USER KHÁCH" };
 
-    public Brush RoleBadgeBg => BrushHex(Dto.Kind == CredentialKind.CustomerToken
+    public Brush RoleBadgeBg => BrushHex(Dto.Kind == CredentialKind.Token
         ? "#064E3B"
         : Dto.Role switch { UserRole.Admin => "#4C1D95", UserRole.Manager => "#0C4A6E", _ => "#1E3A8A" });
 
-    public Brush RoleBadgeFg => BrushHex(Dto.Kind == CredentialKind.CustomerToken
+    public Brush RoleBadgeFg => BrushHex(Dto.Kind == CredentialKind.Token
         ? "#6EE7B7"
         : Dto.Role switch { UserRole.Admin => "#DDD6FE", UserRole.Manager => "#7DD3FC", _ => "#93C5FD" });
 
@@ -58,7 +58,7 @@ public sealed class LicenseRowViewModel
                 return "● Đang Online";
             return Dto.LifecycleState switch
             {
-                LicenseLifecycleState.AwaitingActivation => "○ Chưa kích hoạt",
+                LicenseLifecycleState.PendingActivation => "○ Chưa kích hoạt",
                 LicenseLifecycleState.ExpiringSoon => "● Sắp hết hạn",
                 LicenseLifecycleState.Expired => "✕ Đã hết hạn",
                 _ => "● Đang hoạt động",
@@ -78,7 +78,7 @@ public sealed class LicenseRowViewModel
                 return BrushHex("#38BDF8"); // sky-blue highlight for real online
             if (Dto.LifecycleState == LicenseLifecycleState.ExpiringSoon)
                 return BrushHex("#FBBF24");
-            if (Dto.LifecycleState == LicenseLifecycleState.AwaitingActivation)
+            if (Dto.LifecycleState == LicenseLifecycleState.PendingActivation)
                 return BrushHex("#94A3B8");
             return BrushHex("#34D399");
         }
@@ -99,7 +99,7 @@ public sealed class LicenseRowViewModel
             // A Lifetime plan wins over every lifecycle state and any stored expiry date.
             if (Dto.Plan == DurationPlan.Lifetime)
                 return "Vĩnh viễn (Không giới hạn)";
-            if (Dto.LifecycleState == LicenseLifecycleState.AwaitingActivation)
+            if (Dto.LifecycleState == LicenseLifecycleState.PendingActivation)
                 return "Tính giờ khi khách đăng nhập lần đầu";
             // A non-lifetime row with no expiry date still shows as permanent instead of failing.
             if (!Dto.ExpiresAtUtc.HasValue)
@@ -123,7 +123,7 @@ public sealed class LicenseRowViewModel
     {
         LicenseLifecycleState.Expired => BrushHex("#F87171"),
         LicenseLifecycleState.ExpiringSoon => BrushHex("#FBBF24"),
-        LicenseLifecycleState.AwaitingActivation => BrushHex("#38BDF8"),
+        LicenseLifecycleState.PendingActivation => BrushHex("#38BDF8"),
         _ => BrushHex("#94A3B8"),
     };
 
