@@ -15,6 +15,7 @@ public sealed class AuthClientService : IDisposable
     private readonly StorageService _storage;
     private readonly HttpClient _http;
     private readonly string _deviceId;
+    private readonly string _deviceName;
 
     /// <summary>
     /// Each argument may be null for its default: the settings file, a plain HTTP handler, and
@@ -24,7 +25,7 @@ public sealed class AuthClientService : IDisposable
     {
         _storage = storage ?? new StorageService();
         _http = new HttpClient(handler ?? new HttpClientHandler()) { Timeout = TimeSpan.FromSeconds(15) };
-        DeviceName = deviceName ?? Environment.MachineName;
+        _deviceName = deviceName ?? Environment.MachineName;
 
         var settings = _storage.LoadSettings();
         if (string.IsNullOrWhiteSpace(settings.DeviceId))
@@ -35,15 +36,13 @@ public sealed class AuthClientService : IDisposable
         _deviceId = settings.DeviceId;
     }
 
-    public string DeviceName { get; }
-
     public ActiveAuthSession? CurrentSession { get; private set; }
 
     public Task<AuthLoginResponse> LoginWithPasswordAsync(string username, string password)
-        => SignInAsync("api/auth/login", nonce => new { Username = username, Password = password, ClientNonce = nonce, DeviceId = _deviceId, DeviceName });
+        => SignInAsync("api/auth/login", nonce => new { Username = username, Password = password, ClientNonce = nonce, DeviceId = _deviceId, DeviceName = _deviceName });
 
     public Task<AuthLoginResponse> LoginWithTokenAsync(string token)
-        => SignInAsync("api/auth/token-login", nonce => new { Token = token, ClientNonce = nonce, DeviceId = _deviceId, DeviceName });
+        => SignInAsync("api/auth/token-login", nonce => new { Token = token, ClientNonce = nonce, DeviceId = _deviceId, DeviceName = _deviceName });
 
     private async Task<AuthLoginResponse> SignInAsync(string path, Func<string, object> buildRequest)
     {
