@@ -962,7 +962,7 @@ namespace changeproxy
 			System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject();
 			// The paste only happens when the clipboard holds text. Paste inserts at the caret and
 			// replaces only the current selection, not the whole box.
-			if (iData.GetDataPresent(System.Windows.Forms.DataFormats.Text))
+			if (iData != null && iData.GetDataPresent(System.Windows.Forms.DataFormats.Text))
 			{
 				this.txtaltproxy.Paste();
 			}
@@ -971,7 +971,7 @@ namespace changeproxy
 		private void btndefpaste_Click(object sender, EventArgs e)
 		{
 			System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject();
-			if (iData.GetDataPresent(System.Windows.Forms.DataFormats.Text))
+			if (iData != null && iData.GetDataPresent(System.Windows.Forms.DataFormats.Text))
 			{
 				this.txtproxydef.Paste();
 			}

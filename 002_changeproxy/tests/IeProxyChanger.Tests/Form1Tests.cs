@@ -185,6 +185,15 @@ namespace IeProxyChanger.Tests
 
             Assert.Equal("proxy-d.example:1080", form.txtproxydef.Text);
             Assert.Equal("proxy-d.example:1080", form.txtaltproxy.Text);
+
+            // Nothing copied: the clipboard has no data object and the boxes keep their text.
+            Clipboard.Clear();
+            Assert.Null(Clipboard.GetDataObject());
+            form.btndefpaste.PerformClick();
+            form.btnaltpaste.PerformClick();
+
+            Assert.Equal("proxy-d.example:1080", form.txtproxydef.Text);
+            Assert.Equal("proxy-d.example:1080", form.txtaltproxy.Text);
         }
 
         [Fact]
