@@ -713,6 +713,7 @@ namespace changeproxy
 			string _ProxyEnable;
 			RegistryKey MyReg = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", false);
 			string _ProxyServer = Conversions.ToString(MyReg.GetValue("ProxyServer"));
+			MyReg.Close();
 			this.txtcurproxy.Text = _ProxyServer;
 			_ProxyEnable = Conversions.ToString(this.FindEnabled());
 			// ProxyEnable arrives as a string and is parsed as a number. Only 0 and 1 change the
@@ -760,6 +761,7 @@ namespace changeproxy
 			// was. FindProxy is then called so the text box and menu checks match the new value.
 			RegistryKey MyReg = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", true);
 			MyReg.SetValue("ProxyServer", DSname);
+			MyReg.Close();
 			this.FindProxy();
 			return null;
 		}
@@ -776,7 +778,7 @@ namespace changeproxy
 		
 		private void Form1_Closing(object sender, CancelEventArgs e)
 		{
-			// This is the only place the addresses are saved on exit, apart from btnsetdefault.
+			// The addresses are saved on closing here, and on the tray's "exit" in MenuItem2_Click.
 			this.SaveCode();
 		}
 		
@@ -805,11 +807,13 @@ namespace changeproxy
 				// Passing an int makes SetValue store a DWORD, which is the type ProxyEnable is
 				// read back as.
 				MyReg.SetValue("ProxyEnable", 0);
+				MyReg.Close();
 			}
 			if (Conversions.ToDouble(_ProxyEnabled) == 0.0)
 			{
 				RegistryKey MyReg = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", true);
 				MyReg.SetValue("ProxyEnable", 1);
+				MyReg.Close();
 			}
 			// FindProxy and setProxyIcon both re-read the registry, so the label, menu check and
 			// icons always show the value just written.
@@ -824,6 +828,7 @@ namespace changeproxy
 			string _ProxyEnable;
 			RegistryKey MyReg = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", false);
 			_ProxyEnable = Conversions.ToString(MyReg.GetValue("ProxyEnable"));
+			MyReg.Close();
 			functionReturnValue = _ProxyEnable;
 			return functionReturnValue;
 		}
@@ -849,14 +854,17 @@ namespace changeproxy
 		public void SetPictureBoxFromResource(PictureBox picBox, string bmpName)
 		{
 			// Manifest resource names must match exactly, including the default namespace prefix.
-			// If the stream is null, the current image is kept and nothing is thrown.
+			// If the stream is null, the current image is kept and nothing is thrown. The stream
+			// stays open, since a bitmap reads from its stream for as long as it lives.
 			System.IO.Stream s = this.GetType().Assembly.GetManifestResourceStream(bmpName);
 			if (s != null)
 			{
 				Bitmap bmpFromRes = new Bitmap(s);
 				if (bmpFromRes != null)
 				{
+					Image replaced = picBox.Image;
 					picBox.Image = bmpFromRes;
+					replaced?.Dispose();
 				}
 			}
 		}
@@ -869,9 +877,14 @@ namespace changeproxy
 			if (s != null)
 			{
 				Icon bmpFromRes = new Icon(s);
+				s.Dispose();
 				if (bmpFromRes != null)
 				{
+					// The replaced icon is disposed, except the form's own, which Form1_Load hands
+					// to the tray and the window still shows.
+					Icon replaced = picBox.Icon;
 					picBox.Icon = bmpFromRes;
+					if (replaced != this.Icon) replaced?.Dispose();
 				}
 			}
 		}
@@ -918,9 +931,10 @@ namespace changeproxy
 		
 		private void MenuItem2_Click(object sender, EventArgs e)
 		{
-			// Dispose does not raise Closing, so leaving through this menu item does not call
-			// SaveCode. Any unsaved address edits are lost. The tray icon is taken down first: Mono
-			// does not dispose it with the form, and its finalizer then fails on the closed display.
+			// Dispose does not raise Closing, so the addresses are saved here first. The tray icon
+			// is taken down before Dispose: Mono does not dispose it with the form, and its
+			// finalizer then fails on the closed display.
+			this.SaveCode();
 			this.NotifyIcon1.Visible = false;
 			this.Dispose();
 		}

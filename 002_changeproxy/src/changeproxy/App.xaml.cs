@@ -10,6 +10,7 @@ namespace ChangeProxy;
 public partial class App : Application
 {
     private Mutex? _instanceMutex;
+    private bool _ownsInstance;
     private AuthClientService? _authClient;
     private MainWindow? _mainWindow;
     private bool _transitioningSession;
@@ -30,6 +31,7 @@ public partial class App : Application
         // Owning this named mutex marks the running instance, and a second launch finds it taken
         // and exits.
         _instanceMutex = new Mutex(true, "Local\\ChangeProxyPro_SingleInstance_Mutex", out var createdNew);
+        _ownsInstance = createdNew;
         if (!createdNew)
         {
             MessageBox.Show(LocalizationService.Instance["AppAlreadyRunning"], "ChangeProxy Pro",
@@ -103,7 +105,9 @@ public partial class App : Application
 
     protected override void OnExit(ExitEventArgs e)
     {
-        EmergencyCleanup();
+        // A second launch leaves the proxy and adapter to the running instance, whose session
+        // they belong to.
+        if (_ownsInstance) EmergencyCleanup();
         try
         {
             _authClient?.Dispose();

@@ -455,14 +455,14 @@ namespace ChangeProxy.Services
 
                 case "ko":
                     Rect(0, 0, 27, 18, Brushes.White);
-                    group.Children.Add(new GeometryDrawing(Hex("#CD2E3A"), null, new EllipseGeometry(new Point(13.5, 9.0), 4.68, 4.68)));
+                    group.Children.Add(new GeometryDrawing(Hex("#0047A0"), null, new EllipseGeometry(new Point(13.5, 9.0), 4.68, 4.68)));
                     // Excluding the lower half rectangle from the circle leaves only its top half.
-                    // Drawn over the full red circle, this gives a blue top and red bottom split
+                    // Drawn over the full blue circle, this gives a red top and blue bottom split
                     // at y = 9.
                     var bottomHalfRect = new RectangleGeometry(new Rect(0, 9, 27, 9));
                     var topHalfCircle = new EllipseGeometry(new Point(13.5, 9.0), 4.68, 4.68);
                     var combinedTaeguk = new CombinedGeometry(GeometryCombineMode.Exclude, topHalfCircle, bottomHalfRect);
-                    group.Children.Add(new GeometryDrawing(Hex("#0047A0"), null, combinedTaeguk));
+                    group.Children.Add(new GeometryDrawing(Hex("#CD2E3A"), null, combinedTaeguk));
                     // The four short strokes sit near the corners, symmetric about the centre
                     // (13.5, 9).
                     var bp = new Pen(Hex("#111111"), 1.3); bp.Freeze();
