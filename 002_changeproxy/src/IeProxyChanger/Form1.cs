@@ -824,13 +824,11 @@ namespace changeproxy
 		
 		public object FindEnabled()
 		{
-			object functionReturnValue = null;
 			string _ProxyEnable;
 			RegistryKey MyReg = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", false);
 			_ProxyEnable = Conversions.ToString(MyReg.GetValue("ProxyEnable"));
 			MyReg.Close();
-			functionReturnValue = _ProxyEnable;
-			return functionReturnValue;
+			return _ProxyEnable;
 		}
 		
 		public object setProxyIcon()
@@ -869,21 +867,21 @@ namespace changeproxy
 			}
 		}
 		
-		public void SetIconFromResource(NotifyIcon picBox, string bmpName)
+		public void SetIconFromResource(NotifyIcon notifyIcon, string iconName)
 		{
 			// This uses the same lookup as SetPictureBoxFromResource. A missing resource leaves
 			// the tray icon unchanged.
-			System.IO.Stream s = this.GetType().Assembly.GetManifestResourceStream(bmpName);
+			System.IO.Stream s = this.GetType().Assembly.GetManifestResourceStream(iconName);
 			if (s != null)
 			{
-				Icon bmpFromRes = new Icon(s);
+				Icon iconFromRes = new Icon(s);
 				s.Dispose();
-				if (bmpFromRes != null)
+				if (iconFromRes != null)
 				{
 					// The replaced icon is disposed, except the form's own, which Form1_Load hands
 					// to the tray and the window still shows.
-					Icon replaced = picBox.Icon;
-					picBox.Icon = bmpFromRes;
+					Icon replaced = notifyIcon.Icon;
+					notifyIcon.Icon = iconFromRes;
 					if (replaced != this.Icon) replaced?.Dispose();
 				}
 			}
