@@ -731,11 +731,11 @@ namespace ChangeProxy.Services
 
                 itemBorder.Child = grid;
 
-                itemBorder.MouseEnter += (_, _2) => { if (!isCur) itemBorder.Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#1E293B")); };
-                itemBorder.MouseLeave += (_, _2) => { if (!isCur) itemBorder.Background = Brushes.Transparent; };
+                itemBorder.MouseEnter += (_, _) => { if (!isCur) itemBorder.Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#1E293B")); };
+                itemBorder.MouseLeave += (_, _) => { if (!isCur) itemBorder.Background = Brushes.Transparent; };
                 // The popup is closed first, then the language is set, which fires the change
                 // events. The callback runs last, so it sees the new language already applied.
-                itemBorder.MouseLeftButtonUp += (_, _2) =>
+                itemBorder.MouseLeftButtonUp += (_, _) =>
                 {
                     popup.IsOpen = false;
                     // Choosing the already-selected language changes nothing, because the setter
