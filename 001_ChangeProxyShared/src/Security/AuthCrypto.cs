@@ -190,8 +190,8 @@ public static class AuthCrypto
     public static void SignEnvelope(SignedSessionEnvelope env, RSA privateKey)
     {
         var payload = Encoding.UTF8.GetBytes(BuildCanonicalEnvelopePayload(env));
-        var hash = privateKey.SignData(payload, HashAlgorithmName.SHA256, RSASignaturePadding.Pss);
-        env.SignatureBase64 = Convert.ToBase64String(hash);
+        var signature = privateKey.SignData(payload, HashAlgorithmName.SHA256, RSASignaturePadding.Pss);
+        env.SignatureBase64 = Convert.ToBase64String(signature);
     }
 
     /// <summary>
@@ -261,8 +261,8 @@ public static class AuthCrypto
     public static string SignServerRedirect(string targetUrl, RSA privateKey)
     {
         var payload = Encoding.UTF8.GetBytes("CPX_SERVER_REDIRECT_V1|" + targetUrl.Trim().TrimEnd('/'));
-        var hash = privateKey.SignData(payload, HashAlgorithmName.SHA256, RSASignaturePadding.Pss);
-        return Convert.ToBase64String(hash);
+        var signature = privateKey.SignData(payload, HashAlgorithmName.SHA256, RSASignaturePadding.Pss);
+        return Convert.ToBase64String(signature);
     }
 
     public static bool VerifyServerRedirect(string targetUrl, string signatureBase64, string? publicKeyPemOverride = null)
