@@ -157,8 +157,8 @@ public static class IpCheckService
                 return new IpCheckResult { Success = false, ErrorMessage = "ipwho.is rate limited" };
 
             var ip = root.TryGetProperty("ip", out var ipProp) ? ipProp.GetString() ?? "---" : "---";
-            var country = root.TryGetProperty("country", out var c) ? c.GetString() ?? "" : "";
-            var city = root.TryGetProperty("city", out var ct2) ? ct2.GetString() ?? "" : "";
+            var country = root.TryGetProperty("country", out var countryProp) ? countryProp.GetString() ?? "" : "";
+            var city = root.TryGetProperty("city", out var cityProp) ? cityProp.GetString() ?? "" : "";
 
             var isp = "---";
             // ISP falls back to org when isp is absent or blank, and stays "---" when neither has
